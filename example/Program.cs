@@ -53,7 +53,7 @@ while ((line = Console.ReadLine()) != null)
 	if (words[0] == "frame")
 	{
 		Time.deltaTime = float.Parse(words[1]);
-		foreach (GameObject o in scene.Where(o => o.activeSelf).ToList()) o.SendMessage("Update");
+		foreach (GameObject o in scene.Where(o => o.activeSelf)) o.SendMessage("Update");
 		Console.WriteLine("alpha " + texture.color.a);
 		continue;
 	}
